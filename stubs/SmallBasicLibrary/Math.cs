@@ -1,0 +1,11 @@
+// Stands in for Microsoft Small Basic's library: its Math object.
+namespace Microsoft.SmallBasic.Library
+{
+    public static class Math
+    {
+        public static Primitive Round(Primitive number)
+        {
+            return System.Math.Round(number.ToNumber());
+        }
+    }
+}
